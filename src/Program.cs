@@ -155,7 +155,7 @@ namespace ValmeRen {
             string theDLL;
 
             try {
-                theDLL = Assembly.GetExecutingAssembly().GetName().CodeBase;
+                theDLL = Assembly.GetExecutingAssembly().Location;
                 theDLL = Path.GetDirectoryName(theDLL);
 
                 // Guarantees exactly one separator before the file name.
@@ -172,6 +172,16 @@ namespace ValmeRen {
                 throw new EConfigException();
             }
 
+            // XmlReader parses as it reads, so a malformed file shows up here, not at Create.
+            try {
+                ReadConf(reader);
+            }
+            catch (XmlException) {
+                throw new EConfigException();
+            }
+        }
+
+        static void ReadConf(XmlReader reader) {
             reader.MoveToContent();
             // Steps inside the root element; each loop pass then handles one child of it.
             reader.ReadStartElement();

@@ -105,7 +105,7 @@ namespace ValmeRen {
             if (args.Length > 0 && args[0] == "AppRunAtTime")
                 updateByTime = true;
 
-            appName = Assembly.GetExecutingAssembly().GetName().CodeBase;
+            appName = Assembly.GetExecutingAssembly().Location;
 
             try {
                 LoadConf();
@@ -619,6 +619,8 @@ namespace ValmeRen {
             if (updateEvery.TotalMinutes < 5) {
                 updateEvery = new TimeSpan();
             }
+            // Cradle 1 books a run at every network connection; Cradle 0 clears that booking.
+            CeRunAppAtEvent(appName, updateWhenCradle ? NOTIFICATION_EVENT_NET_CONNECT : NOTIFICATION_EVENT_NONE);
             if (updateTime.Count == 0 && updateEvery.Ticks == 0) {
                 return;
             }

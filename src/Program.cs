@@ -367,9 +367,12 @@ namespace ValmeRen {
                 DateTime sunSetTime = DateTime.Parse(timeText, CultureInfo.GetCultureInfo("en-US"));
                 weatherInfo.days[day].sunset = sunSetTime.ToShortTimeString();
 
-                // The dt attribute has no year, so the current year is appended before parsing.
+                // The dt attribute has no year, so the current year is appended before parsing. A
+                // January day seen in late December then lies far back, and belongs to next year.
                 string dateText = dayNode.Attributes["dt"].Value + " " + DateTime.Today.Year.ToString(CultureInfo.InvariantCulture);
                 DateTime weatherDate = DateTime.Parse(dateText, CultureInfo.GetCultureInfo("en-US"));
+                if (weatherDate < DateTime.Today.AddMonths(-6))
+                    weatherDate = weatherDate.AddYears(1);
                 weatherInfo.days[day].fullDate = weatherDate.ToLongDateString();
                 weatherInfo.days[day].date = weatherDate.ToString("ddd");
 

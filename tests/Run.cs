@@ -64,10 +64,15 @@ public class Run {
     }
 
     // Writes the settings file (Proxy 1: the default proxy, which follows http_proxy), runs the program and returns what the coredll stand-in printed.
-    public string Start(string settings, string lang = "en_US.UTF-8", string args = "") {
+    // A date runs it under faketime, with its clock starting at that time.
+    public string Start(string settings, string lang = "en_US.UTF-8", string args = "", string date = null) {
         File.WriteAllText(Path.Combine(folder, "ValmeRen.xml"), "<ValmeRen><Proxy>1</Proxy>" + settings + "</ValmeRen>");
         ProcessStartInfo info = new ProcessStartInfo("mono", "ValmeRen.exe " + args) {
             WorkingDirectory = folder, UseShellExecute = false, RedirectStandardOutput = true };
+        if (date != null) {
+            info.FileName = "faketime";
+            info.Arguments = $"\"{date}\" mono {info.Arguments}";
+        }
         info.EnvironmentVariables["MONO_REGISTRY_PATH"] = Path.Combine(folder, "registry");
         info.EnvironmentVariables["http_proxy"] = "http://127.0.0.1:" + port;
         info.EnvironmentVariables["LANG"] = info.EnvironmentVariables["LC_ALL"] = lang;

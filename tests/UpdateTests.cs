@@ -32,6 +32,17 @@ public class UpdateTests {
     }
 
     [Fact]
+    public void JanuaryDaysSeenInDecemberFallInTheNextYear() {
+        // The documents give today as Dec 30 and days 3 to 5 as Jan 1 to Jan 3.
+        run.Start(moscow, date: "2026-12-30 12:00:00");
+
+        Assert.Equal("Wed", run.Value("City1/1", "Date"));
+        Assert.Contains("2026", run.Value("City1/1", "FullDate"));
+        Assert.Equal("Fri", run.Value("City1/3", "Date"));
+        Assert.Contains("2027", run.Value("City1/3", "FullDate"));
+    }
+
+    [Fact]
     public void RussianGetsMetresPerSecondAndMillimetres() {
         run.Start(moscow + newYork, "ru_RU.UTF-8");
 

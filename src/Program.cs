@@ -84,6 +84,7 @@ namespace ValmeRen {
                 RegistryKey regkey = Registry.LocalMachine.CreateSubKey(regKeyName);
                 regkey.SetValue(errorRegKeyName, status, RegistryValueKind.String);
                 regkey.SetValue(errorMsgRegKeyName, regMessage, RegistryValueKind.String);
+                regkey.Close();
             }
         }
 
@@ -178,6 +179,9 @@ namespace ValmeRen {
             }
             catch (XmlException) {
                 throw new EConfigException();
+            }
+            finally {
+                reader.Close();
             }
         }
 
@@ -299,10 +303,15 @@ namespace ValmeRen {
                     request.Proxy = new WebProxy();
                 }
                 HttpWebResponse response = (HttpWebResponse)request.GetResponse();
-                Stream responseData = response.GetResponseStream();
-                StreamReader myData = new StreamReader(responseData);
-                string weatherData = myData.ReadToEnd();
-                response.Close();
+                string weatherData;
+                try {
+                    Stream responseData = response.GetResponseStream();
+                    StreamReader myData = new StreamReader(responseData);
+                    weatherData = myData.ReadToEnd();
+                }
+                finally {
+                    response.Close();
+                }
 
                 WeatherInfo weatherInfo = GetWeatherData(weatherData);
                 WriteRegisty(cityIndex + 1, cityInfo.name, weatherInfo);
@@ -518,7 +527,9 @@ namespace ValmeRen {
                     WriteRegistyPart(dayKey.CreateSubKey("day"), weatherInfo.days[day].dayPart);
                 }
                 WriteRegistyPart(dayKey.CreateSubKey("night"), weatherInfo.days[day].nightPart);
+                dayKey.Close();
             }
+            regkey.Close();
         }
 
         private static void WriteRegistyPart(RegistryKey keyPart, DayWeatherInfoPart dayWeatherInfoPart) {
@@ -557,6 +568,7 @@ namespace ValmeRen {
             keyPart.SetValue("WindText", windText, RegistryValueKind.String);
             keyPart.SetValue("Precip", dayWeatherInfoPart.ppcp, RegistryValueKind.String);
             keyPart.SetValue("Hmid", dayWeatherInfoPart.hmid, RegistryValueKind.String);
+            keyPart.Close();
         }
 
         private static string translateCondition(string cond) {

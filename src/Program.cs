@@ -288,7 +288,7 @@ namespace ValmeRen {
                 CityInfo cityInfo = cityNodes[cityIndex];
 
                 // "English" in any case selects "s" units; everything else selects "m". The static
-                // metric value is also read by WriteRegisty, so it must be set before that call.
+                // metric value is also read by WriteRegistry, so it must be set before that call.
                 if (cityInfo.unit.ToLower() == "english") {
                     metric = "s";
                 }
@@ -314,7 +314,7 @@ namespace ValmeRen {
                 }
 
                 WeatherInfo weatherInfo = GetWeatherData(weatherData);
-                WriteRegisty(cityIndex + 1, cityInfo.name, weatherInfo);
+                WriteRegistry(cityIndex + 1, cityInfo.name, weatherInfo);
             }
         }
 
@@ -408,7 +408,7 @@ namespace ValmeRen {
             weatherPart.hmid = node.SelectSingleNode("hmid").InnerText;
         }
 
-        private static void WriteRegisty(int cityIndex, string cityName, WeatherInfo weatherInfo) {
+        private static void WriteRegistry(int cityIndex, string cityName, WeatherInfo weatherInfo) {
             // Cities are stored under City1, City2 and so on, numbered one-based in file order.
             string subKeyName = regKeyName + "\\City" + cityIndex.ToString(CultureInfo.InvariantCulture);
             RegistryKey regkey = Registry.LocalMachine.CreateSubKey(subKeyName);
@@ -444,7 +444,7 @@ namespace ValmeRen {
 
                 weatherInfo.windSpd = windSpd.ToString("0", CultureInfo.InvariantCulture);
                 weatherInfo.bar = bar.ToString("0", CultureInfo.InvariantCulture);
-                // These unit names stay in static fields and are reused by WriteRegistyPart for
+                // These unit names stay in static fields and are reused by WriteRegistryPart for
                 // the day and night keys.
                 veloName = "м/с"; // m/c
                 presName = "мм"; // mm
@@ -524,15 +524,15 @@ namespace ValmeRen {
                 dayKey.SetValue("SunSet", weatherInfo.days[day].sunset, RegistryValueKind.String);
 
                 if (writeDayPart) {
-                    WriteRegistyPart(dayKey.CreateSubKey("day"), weatherInfo.days[day].dayPart);
+                    WriteRegistryPart(dayKey.CreateSubKey("day"), weatherInfo.days[day].dayPart);
                 }
-                WriteRegistyPart(dayKey.CreateSubKey("night"), weatherInfo.days[day].nightPart);
+                WriteRegistryPart(dayKey.CreateSubKey("night"), weatherInfo.days[day].nightPart);
                 dayKey.Close();
             }
             regkey.Close();
         }
 
-        private static void WriteRegistyPart(RegistryKey keyPart, DayWeatherInfoPart dayWeatherInfoPart) {
+        private static void WriteRegistryPart(RegistryKey keyPart, DayWeatherInfoPart dayWeatherInfoPart) {
             keyPart.SetValue("Cond", dayWeatherInfoPart.cond, RegistryValueKind.String);
             keyPart.SetValue("CondText", translateCondition(dayWeatherInfoPart.condText), RegistryValueKind.String);
             

@@ -153,17 +153,17 @@ namespace ValmeRen {
         // Based on user preferences load error mode, proxy, etc.
         static void LoadConf() {
             XmlReader reader;
-            string theDLL;
+            string exeDir;
 
             try {
-                theDLL = Assembly.GetExecutingAssembly().Location;
-                theDLL = Path.GetDirectoryName(theDLL);
+                exeDir = Assembly.GetExecutingAssembly().Location;
+                exeDir = Path.GetDirectoryName(exeDir);
 
                 // Guarantees exactly one separator before the file name.
-                if (theDLL[theDLL.Length - 1] != Path.DirectorySeparatorChar) {
-                    theDLL += Path.DirectorySeparatorChar;
+                if (exeDir[exeDir.Length - 1] != Path.DirectorySeparatorChar) {
+                    exeDir += Path.DirectorySeparatorChar;
                 }
-                reader = XmlReader.Create(theDLL + "ValmeRen.xml");
+                reader = XmlReader.Create(exeDir + "ValmeRen.xml");
                 // Filename of the XML document: ValmeRen.xml
             }
             catch (FileNotFoundException) {

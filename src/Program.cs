@@ -345,7 +345,7 @@ namespace ValmeRen {
             XmlNode ccNode = doc.SelectSingleNode("/weather/cc");
             // The degree sign is appended here, so later code treats temperatures as text.
             weatherInfo.temp = ccNode.SelectSingleNode("tmp").InnerText + "°";
-            weatherInfo.fill = ccNode.SelectSingleNode("flik").InnerText + "°";
+            weatherInfo.flik = ccNode.SelectSingleNode("flik").InnerText + "°";
             weatherInfo.cond = ccNode.SelectSingleNode("icon").InnerText;
             weatherInfo.condText = ccNode.SelectSingleNode("t").InnerText;
             weatherInfo.bar = ccNode.SelectSingleNode("bar/r").InnerText;
@@ -463,7 +463,7 @@ namespace ValmeRen {
             regkey.SetValue("presName", presName, RegistryValueKind.String);
 
             regkey.SetValue("Temp", weatherInfo.temp, RegistryValueKind.String);
-            regkey.SetValue("FLik", weatherInfo.fill, RegistryValueKind.String);
+            regkey.SetValue("FLik", weatherInfo.flik, RegistryValueKind.String);
             regkey.SetValue("Cond", weatherInfo.cond, RegistryValueKind.String);
             regkey.SetValue("CondText", translateCondition(weatherInfo.condText), RegistryValueKind.String);
 

@@ -41,7 +41,7 @@ namespace ValmeRen {
         public string presName = "";
 
         public string temp = "";
-        public string fill = "";
+        public string flik = "";
         public string cond = "";
         public string condText = "";
         public string bar = "";

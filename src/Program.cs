@@ -23,7 +23,7 @@ namespace ValmeRen {
         public static extern bool CeRunAppAtEvent(string AppName, int Event);
 
         [DllImport("CoreDLL.dll", EntryPoint = "CreateMutexW", SetLastError = true)]
-        private static extern int CreateMutex(IntPtr IpMutexAttributes, bool InitialOwner, string MutexName);
+        private static extern int CreateMutex(IntPtr lpMutexAttributes, bool InitialOwner, string MutexName);
 
         /// <summary>
         /// Sequential layout of eight 16-bit fields in this exact order. Reordering them would

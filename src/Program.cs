@@ -434,12 +434,12 @@ namespace ValmeRen {
                     // kph to m/s
                     windSpd = decimal.Round(windSpd * 1000 / 60 / 60, 0);
                     // mb to mm
-                    bar = decimal.Round(bar * (decimal)750.06 / 1000, 0);
+                    bar = decimal.Round(bar * 750.06m / 1000, 0);
                 } else {
                     // mph to m/s
                     windSpd = decimal.Round(windSpd * 1609 / 60 / 60, 0);
                     // Hg to mm
-                    bar = decimal.Round(bar * (decimal)25.4, 0);
+                    bar = decimal.Round(bar * 25.4m, 0);
                 }
 
                 weatherInfo.windSpd = windSpd.ToString("0", CultureInfo.InvariantCulture);

@@ -480,10 +480,9 @@ namespace ValmeRen {
 
             string windDir = translateWindDir(weatherInfo.windDir);
             string windSpeed = translateWindSpd(weatherInfo.windSpd);
-            string gust = weatherInfo.windGust;
             regkey.SetValue("Wind", windDir, RegistryValueKind.String);
             regkey.SetValue("WindSpd", windSpeed, RegistryValueKind.String);
-            regkey.SetValue("WindGust", gust, RegistryValueKind.String);
+            regkey.SetValue("WindGust", weatherInfo.windGust, RegistryValueKind.String);
             // After "CALM" or "VAR" the direction is empty, so the text starts with a space, as in
             // " 0 m/s".
             string windText = windDir + " " + windSpeed + " " + veloName;
@@ -559,11 +558,10 @@ namespace ValmeRen {
 
             string windDir = translateWindDir(dayWeatherInfoPart.windDir);
             string windSpeed = translateWindSpd(dayWeatherInfoPart.windSpd);
-            string gust = dayWeatherInfoPart.windGust;
 
             keyPart.SetValue("WindDir", windDir, RegistryValueKind.String);
             keyPart.SetValue("WindSpd", windSpeed, RegistryValueKind.String);
-            keyPart.SetValue("WindGust", gust, RegistryValueKind.String);
+            keyPart.SetValue("WindGust", dayWeatherInfoPart.windGust, RegistryValueKind.String);
             string windText = windDir + " " + windSpeed + " " + veloName;
             keyPart.SetValue("WindText", windText, RegistryValueKind.String);
             keyPart.SetValue("Precip", dayWeatherInfoPart.ppcp, RegistryValueKind.String);
